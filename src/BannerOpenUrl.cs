@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// This component does nothing, as Start is empty.
+/// </summary>
+public class BannerOpenUrl : MonoBehaviour {
+
+	void Start () {
+	}
+}
