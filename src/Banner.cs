@@ -7,6 +7,7 @@ using UnityEngine.UI;
 public class Banner : MonoBehaviour {
 	public Item[] items;
 	public bool is_show_banner;
+	public string url = "https://promo.example/";
 	
 	void Update () {
 		
@@ -27,7 +28,7 @@ public class Banner : MonoBehaviour {
 		}
 	}
 	void Load(){
-		StartCoroutine(HandleWWWRequest("https://promo.example/", (www) => {
+		StartCoroutine(HandleWWWRequest(url, (www) => {
 			JSONNode res = JSON.Parse(www.text);
 			Debug.Log(www.text);
 			int count = 1;

@@ -6,6 +6,7 @@ using SimpleJSON;
 public class GetLink : MonoBehaviour {
 	public string itemId;
 	public string attr;
+	public string url = "https://promo.example/";
 	void Start () {
 	}
 	void Update () {
@@ -15,7 +16,7 @@ public class GetLink : MonoBehaviour {
 	/// request fails.
 	/// </summary>
 	void OnMouseDown() {
-		StartCoroutine(HandleWWWRequest("https://promo.example/", (www) => {
+		StartCoroutine(HandleWWWRequest(url, (www) => {
 			JSONNode res = JSON.Parse(www.text);
 			Debug.Log(www.text);
 			Debug.Log("Open this item " + itemId + " " + attr);
