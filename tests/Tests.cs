@@ -20,7 +20,7 @@ public class Tests {
 	}
 
 	[Theory]
-	[InlineData ("Game 2, https://play.example/2, 48x32\nBanner scale 1\n")]
+	[InlineData ("Game 1, https://play.example/1, 64x64\nGame 2, https://play.example/2, 48x32\nBanner scale 1\n")]
 	[InlineData ("Hide: alpha 0\nShowBanner: alpha 255\n")]
 	[InlineData ("https://play.example/2\nOpenURL https://play.example/2\n")]
 	[InlineData ("OpenURL https://play.example/1\n")]
