@@ -15,8 +15,9 @@ public static class PromoServer {
 			while (true) {
 				var context = listener.GetContext ();
 				string file = AppContext.BaseDirectory + "promo/" + Path.GetFileName (context.Request.Url.AbsolutePath);
-				if (!File.Exists (file)) context.Response.StatusCode = 404;
-				context.Response.Close (File.Exists (file) ? File.ReadAllBytes (file) : new byte[0], false);
+				bool found = File.Exists (file);
+				context.Response.StatusCode = found ? 200 : 404;
+				context.Response.Close (found ? File.ReadAllBytes (file) : new byte[0], false);
 			}
 		}) { IsBackground = true }.Start ();
 	}

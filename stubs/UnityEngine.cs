@@ -93,9 +93,13 @@ namespace UnityEngine {
 		public bool isDone => get.IsCompleted;
 		public string error => get.IsFaulted ? get.Exception.Message : get.Result.IsSuccessStatusCode ? null : get.Result.ReasonPhrase;
 		public string text => get.Result.Content.ReadAsStringAsync ().Result;
-		byte[] png => get.Result.Content.ReadAsByteArrayAsync ().Result;
 		// A PNG holds its width and height big-endian at bytes 16 and 20.
-		public Texture texture => new (png [18] << 8 | png [19], png [22] << 8 | png [23]);
+		public Texture texture {
+			get {
+				var png = get.Result.Content.ReadAsByteArrayAsync ().Result;
+				return new (png [18] << 8 | png [19], png [22] << 8 | png [23]);
+			}
+		}
 		public void Dispose () {}
 	}
 	public static class Engine {
