@@ -32,7 +32,7 @@ public class Item : MonoBehaviour {
 			Texture t = www.texture;
 			// The sprite covers the whole downloaded texture with its pivot at the bottom-left
 			// corner.
-			avartar.sprite = Sprite.Create(www.texture, new Rect(0,0, t.width, t.height), new Vector2(0f,0f));
+			avartar.sprite = Sprite.Create(t, new Rect(0,0, t.width, t.height), new Vector2(0f,0f));
 		}
 	}
 	public void Download() {
