@@ -6,7 +6,7 @@ public static class Program {
 	static GameObject Hidden (string name) => new GameObject (name) { activeSelf = false };
 	static AudioClip Clip (string name) => new AudioClip { name = name };
 
-	public static Banner Home (string url, string level) {
+	public static Banner Promo (string url, string level) {
 		Engine.Load (level);
 		var banner = Add<Banner> ();
 		banner.gameObject.AddComponent<Image> ();
@@ -74,7 +74,7 @@ public static class Program {
 
 	public static void Main (string[] args) {
 		PromoServer.Start ();
-		var banner = Home (args.Length > 0 ? args [0] : PromoServer.url + "promo.json", "Home");
+		var banner = Promo (args.Length > 0 ? args [0] : PromoServer.url + "promo.json", "Home");
 		Engine.Run (2);
 		foreach (var item in banner.items)
 			Debug.Log (item.text.text + ", " + item.link + ", " + item.avartar.sprite?.rect.width + "x" + item.avartar.sprite?.rect.height);

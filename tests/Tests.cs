@@ -34,7 +34,7 @@ public class Tests {
 	[InlineData ("promo.json", "Level1")]
 	[InlineData ("hidden.json", "Home")]
 	public void BannerStaysHiddenElsewhereOrWhenIsShowIsFalse (string json, string level) {
-		var banner = Program.Home (PromoServer.url + json, level);
+		var banner = Program.Promo (PromoServer.url + json, level);
 		banner.items = new Item[0];
 		Engine.Run (1.5f);
 		Assert.Equal (0, banner.transform.localScale.x);
@@ -42,7 +42,7 @@ public class Tests {
 
 	[Fact]
 	public void FailedRequestsLogAndChangeNothing () {
-		Program.Home (missing, "Home").items [1].gameObject.SendMessage ("OnMouseDown");
+		Program.Promo (missing, "Home").items [1].gameObject.SendMessage ("OnMouseDown");
 		Engine.Run (1.5f);
 		Assert.Equal ("Log LevelHome\nWWW request returned an error.\nWWW request returned an error.\nCheck is_show False\n", log.ToString ());
 	}
